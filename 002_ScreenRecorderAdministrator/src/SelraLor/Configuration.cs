@@ -13,7 +13,7 @@ namespace SelraLor
     public Configuration(NameValueCollection settings)
     {
       PortNumber = int.Parse(settings["PortNumber"]);
-      // The administrator's "MAC Address Used" list, comma-separated; an empty list is allowed.
+      // The administrator's "MAC Address Used" list, parted by commas or spaces; an empty list is allowed.
       MacAddresses = (settings["MacAddressUsed"] ?? string.Empty).Split(new[] { ',', ' ' }, StringSplitOptions.RemoveEmptyEntries);
     }
   }
